@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
-public class ButtonMenu : MonoBehaviour
+public class ButtonMenu : MonoBehaviour, IPointerDownHandler
 {
 
     private AudioSource audioSource;
@@ -17,7 +17,7 @@ public class ButtonMenu : MonoBehaviour
     {
         SceneManager.LoadScene("MainMenu");
     }
-    private void OnPointerDown(PointerEventData eventData)
+    public void OnPointerDown(PointerEventData eventData)
     {
         audioSource.Play();
         SceneManager.LoadScene("MainMenu");

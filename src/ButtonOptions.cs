@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
-public class ButtonOptions : MonoBehaviour
+public class ButtonOptions : MonoBehaviour, IPointerDownHandler
 {
 
     private AudioSource audioSource;
@@ -19,7 +19,7 @@ public class ButtonOptions : MonoBehaviour
     /// <summary>
     /// The click starts before loading. "OptionsMenu" must match a scene in the build.
     /// </summary>
-    private void OnPointerDown(PointerEventData eventData)
+    public void OnPointerDown(PointerEventData eventData)
     {
         audioSource.Play();
         SceneManager.LoadScene("OptionsMenu");

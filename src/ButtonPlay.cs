@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
-public class ButtonPlay : MonoBehaviour
+public class ButtonPlay : MonoBehaviour, IPointerDownHandler
 {
 
     private AudioSource audioSource;
@@ -19,7 +19,7 @@ public class ButtonPlay : MonoBehaviour
     /// <summary>
     /// Plays the click, then replaces the current scene with "Game".
     /// </summary>
-    private void OnPointerDown(PointerEventData eventData)
+    public void OnPointerDown(PointerEventData eventData)
     {
         audioSource.Play();
         SceneManager.LoadScene("Game");

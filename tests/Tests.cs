@@ -16,6 +16,22 @@ public class Tests
     }
 
     [Fact]
+    public void SceneButtonsClickAndLoadTheirScene()
+    {
+        Press<ButtonPlay>("Game");
+        Press<ButtonOptions>("OptionsMenu");
+        Press<ButtonMenu>("MainMenu");
+    }
+
+    private static void Press<T>(string scene) where T : MonoBehaviour, new()
+    {
+        GameObject gameObject = Build<T>("Awake");
+        gameObject.GetComponent<IPointerDownHandler>().OnPointerDown(null);
+        Assert.True(gameObject.GetComponent<AudioSource>().isPlaying);
+        Assert.Equal(scene, UnityEngine.SceneManagement.SceneManager.lastLoadedScene);
+    }
+
+    [Fact]
     public void SoundOffMutesAndStaysMuted()
     {
         GameObject gameObject = Build<ButtonSoundOff>("Awake");
