@@ -7,7 +7,7 @@ namespace GoogleMobileAds.Api
     {
         public class Builder
         {
-            public AdRequest Build() => new AdRequest();
+            public AdRequest Build() => new();
         }
     }
 
@@ -28,14 +28,14 @@ namespace GoogleMobileAds.Api
 
     public class InterstitialAd
     {
-        // Set only by a test: no ad loads, as when the network has none.
+        // Set only by a test: the network has no ad.
         public static bool noFill;
         public static int shown;
         private bool loaded;
 
         public InterstitialAd(string adUnitId) { }
 
-        // No player closes an ad here, so nothing raises it.
+        // No player here closes an ad.
         public event EventHandler OnAdClosed { add { } remove { } }
 
         public void LoadAd(AdRequest request) => loaded = !noFill;

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public class GameObject
     {
-        private readonly List<Component> components = new List<Component>();
+        private readonly List<Component> components = new();
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -18,7 +18,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        // Calls the method on each component, private ones too, as the engine calls Awake, Start and Update.
+        // As the engine calls Awake, Start and Update: private ones too.
         public void SendMessage(string methodName)
         {
             foreach (Component component in components)
@@ -69,13 +69,7 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData { }
 
-    public interface IPointerDownHandler
-    {
-        void OnPointerDown(PointerEventData eventData);
-    }
+    public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
 
-    public interface IPointerUpHandler
-    {
-        void OnPointerUp(PointerEventData eventData);
-    }
+    public interface IPointerUpHandler { void OnPointerUp(PointerEventData eventData); }
 }

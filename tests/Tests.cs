@@ -1,18 +1,26 @@
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using Xunit;
 
-// One class, as the tests share the stand-ins' static state and must not run at once.
+// One class: the tests share the stand-ins' static state.
 public class Tests
 {
-    private static GameObject Build<T>(string message) where T : MonoBehaviour, new()
+    private static T Build<T>(string message) where T : MonoBehaviour, new()
     {
         GameObject gameObject = new GameObject();
         gameObject.AddComponent<AudioSource>();
-        gameObject.AddComponent<T>();
+        T script = gameObject.AddComponent<T>();
         gameObject.SendMessage(message);
-        return gameObject;
+        return script;
+    }
+
+    private static void Press<T>(string scene) where T : MonoBehaviour, new()
+    {
+        T button = Build<T>("Awake");
+        button.GetComponent<IPointerDownHandler>().OnPointerDown(null);
+        Assert.Equal((true, scene), (button.GetComponent<AudioSource>().isPlaying, SceneManager.lastLoadedScene));
     }
 
     [Fact]
@@ -23,43 +31,32 @@ public class Tests
         Press<ButtonMenu>("MainMenu");
     }
 
-    private static void Press<T>(string scene) where T : MonoBehaviour, new()
-    {
-        GameObject gameObject = Build<T>("Awake");
-        gameObject.GetComponent<IPointerDownHandler>().OnPointerDown(null);
-        Assert.True(gameObject.GetComponent<AudioSource>().isPlaying);
-        Assert.Equal(scene, UnityEngine.SceneManagement.SceneManager.lastLoadedScene);
-    }
-
     [Fact]
     public void SoundOffMutesAndStaysMuted()
     {
-        GameObject gameObject = Build<ButtonSoundOff>("Awake");
-        ButtonSoundOff button = gameObject.GetComponent<ButtonSoundOff>();
+        ButtonSoundOff button = Build<ButtonSoundOff>("Awake");
         AudioListener.volume = 1;
         button.OnPointerDown(null);
-        Assert.True(button.pulsado && gameObject.GetComponent<AudioSource>().isPlaying);
-        Assert.Equal(0, AudioListener.volume);
+        Assert.Equal((true, true, 0f), (button.pulsado, button.GetComponent<AudioSource>().isPlaying, AudioListener.volume));
         button.OnPointerUp(null);
-        Assert.False(button.pulsado);
-        Assert.Equal(0, AudioListener.volume);
+        Assert.Equal((false, 0f), (button.pulsado, AudioListener.volume));
     }
 
     [Fact]
     public void DeathShowsOneBannerAndOneInterstitialInThree()
     {
         int banners = BannerView.onScreen, shown = InterstitialAd.shown;
-        GameObject ad = Build<AdScript>("Start");
+        GameObject ad = Build<AdScript>("Start").gameObject;
         ad.SendMessage("Update");
         Assert.Equal((banners, shown), (BannerView.onScreen, InterstitialAd.shown));
         PlayerScript.isDead = true;
         ad.SendMessage("Update");
         ad.SendMessage("Update");
         Assert.Equal(banners + 1, BannerView.onScreen);
-        // 3001 deaths: about 1000 interstitials, give or take 6 deviations; one in two gives 1500.
+        // 3001 deaths give about 1000 interstitials, 6 deviations either way; one in two gives 1500.
         for (int i = 0; i < 3000; i++)
         {
-            Build<AdScript>("Start").SendMessage("Update");
+            Build<AdScript>("Start").gameObject.SendMessage("Update");
         }
         PlayerScript.isDead = false;
         Assert.InRange(InterstitialAd.shown - shown, 850, 1150);
@@ -69,11 +66,10 @@ public class Tests
     public void OnDemandAdsShowOnlyWhatLoaded()
     {
         int banners = BannerView.onScreen, shown = InterstitialAd.shown;
-        AdScript ad = Build<AdScript>("Start").GetComponent<AdScript>();
+        AdScript ad = Build<AdScript>("Start");
         InterstitialAd.noFill = true;
-        AdScript unfilled = Build<AdScript>("Start").GetComponent<AdScript>();
+        Build<AdScript>("Start").showInterstitialAd();
         InterstitialAd.noFill = false;
-        unfilled.showInterstitialAd();
         ad.showInterstitialAd();
         Assert.Equal(shown + 1, InterstitialAd.shown);
         ad.showBannerAd();
