@@ -18,7 +18,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        // As the engine calls Awake, Start and Update: private ones too.
+        // Calls the method on each component, private too, as the engine calls Awake, Start and Update.
         public void SendMessage(string methodName)
         {
             foreach (Component component in components)
