@@ -15,8 +15,9 @@ public class ButtonSoundOff : MonoBehaviour, IPointerDownHandler, IPointerUpHand
     public void OnPointerDown(PointerEventData eventData)
     {
         pulsado = true;
+        audioSource.ignoreListenerVolume = true;
         audioSource.Play();
-        // Mutes all audio. OnPointerUp only clears pulsado, so the volume stays 0 after release.
+        // Mutes all audio but this click. OnPointerUp only clears pulsado, so the volume stays 0 after release.
         AudioListener.volume = 0;
         
     }

@@ -40,6 +40,7 @@ namespace UnityEngine
     public class AudioSource : Component
     {
         public bool isPlaying;
+        public bool ignoreListenerVolume;
 
         public void Play() => isPlaying = true;
     }
