@@ -19,7 +19,7 @@ public class AdScript : MonoBehaviour
     {
         // The flag is set before the ads, so they run once in this component's life, not every
         // frame while dead.
-        if (PlayerScript.isDead && !hasShowAdOneTime == true)
+        if (PlayerScript.isDead && !hasShowAdOneTime)
         {
             hasShowAdOneTime = true;
             showBannerAd();
