@@ -62,9 +62,7 @@ public class AdScript : MonoBehaviour
 
     public void showBannerAd()
     {
-        string adUnitId;
-
-        adUnitId = "YOUR_BANNER_AD_UNIT_ID";
+        string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
 
         AdRequest request = new AdRequest.Builder().Build();
 
